@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class destroy_PastLaserGuy : MonoBehaviour {
+
+public GameObject lasersGuys;
+
+	// Use this for initialization
+	void Start ()
+    {   
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+		
+	}
+
+    void OnTriggerEnter2D (Collider2D col)
+    {
+        if (col.tag == "Player")
+        {
+            Destroy(lasersGuys);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class rotate : MonoBehaviour {
+	public float speed;
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		transform.Rotate(0, 0, speed);
+		
+	}
+}

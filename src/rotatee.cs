@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class rotatee : MonoBehaviour {
+
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		transform.Rotate(0, 0, 0.4f);
+		
+	}
+}
