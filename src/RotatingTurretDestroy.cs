@@ -15,7 +15,7 @@ public class RotatingTurretDestroy : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        if (GetComponent<EnnemyState>().health <= 0)
+        if (GetComponent<EnnemyState>().health <= 1)
         {
             TurretTwo.SetActive(false);
             TurretOne.SetActive(false);

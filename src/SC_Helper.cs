@@ -1,6 +1,6 @@
 /*
- * Provides static hierarchy searches: the nearest ancestor carrying a tag, or a direct child found
- * by name.
+ * Provides static hierarchy searches: the nearest ancestor carrying a tag, or a direct child carrying
+ * a tag.
  */
 using UnityEngine;
 
@@ -27,8 +27,8 @@ public class SC_Helper : MonoBehaviour
 	{
 		foreach (Transform child in currentObject.transform)
 		{
-			// Matches the child's name against the given string, searching one level deep only.
-			if (child.name == tag)
+			// Matches the child's tag against the given string, searching one level deep only.
+			if (child.tag == tag)
 			{
 				return child.gameObject;
 			}

@@ -25,10 +25,10 @@ public class superprojBehaviour : MonoBehaviour
 		
 		player = FindObjectOfType<MyPlayerControl>();
 		
-		// When the player faces left, the speed is negated and the scale is set to 0.1, 0.1, 1.
+		// When the player faces left, the speed is negated and the scale is set to -0.1, 0.1, 1.
 		if(player.checkRight == false){
 			Myspeed = -Myspeed;
-			transform.localScale = new Vector3(0.1f, 0.1f, 1f);
+			transform.localScale = new Vector3(-0.1f, 0.1f, 1f);
 		}
 		
 	}
