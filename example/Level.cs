@@ -182,10 +182,10 @@ public class Level
 		Control.RedProj = Shot("RedProj", 2);
 		Control.YellowProj = Shot("YellowProj", 3);
 		Control.BlueProj = Shot("BlueProj", 4);
-		Control.SuperGreenProj = SuperShot("SuperGreenProj", 1);
-		Control.SuperRedProj = SuperShot("SuperRedProj", 2);
-		Control.SuperYellowProj = SuperShot("SuperYellowProj", 3);
-		Control.SuperBlueProj = SuperShot("SuperBlueProj", 4);
+		Control.SuperGreenProj = Shot("SuperGreenProj", 1, true);
+		Control.SuperRedProj = Shot("SuperRedProj", 2, true);
+		Control.SuperYellowProj = Shot("SuperYellowProj", 3, true);
+		Control.SuperBlueProj = Shot("SuperBlueProj", 4, true);
 
 		Control.Greenexplosion = Explosion("GreenExplosion");
 		Control.Redexplosion = Explosion("RedExplosion");
@@ -214,25 +214,23 @@ public class Level
 		return template;
 	}
 
-	static GameObject Shot(string name, int state)
+	static GameObject Shot(string name, int state, bool super = false)
 	{
 		GameObject shot = Template(name);
 		shot.tag = "projectile";
 		shot.AddComponent<Rigidbody2D>();
-		ProjBehaviour proj = shot.AddComponent<ProjBehaviour>();
-		proj.BulletState = state;
-		proj.Myspeed = 10;
-		return shot;
-	}
-
-	static GameObject SuperShot(string name, int state)
-	{
-		GameObject shot = Template(name);
-		shot.tag = "projectile";
-		shot.AddComponent<Rigidbody2D>();
-		superprojBehaviour proj = shot.AddComponent<superprojBehaviour>();
-		proj.BulletState = state;
-		proj.Myspeed = 15;
+		if (super)
+		{
+			superprojBehaviour proj = shot.AddComponent<superprojBehaviour>();
+			proj.BulletState = state;
+			proj.Myspeed = 15;
+		}
+		else
+		{
+			ProjBehaviour proj = shot.AddComponent<ProjBehaviour>();
+			proj.BulletState = state;
+			proj.Myspeed = 10;
+		}
 		return shot;
 	}
 
