@@ -39,6 +39,7 @@ public class JobTests
 	public void TouchedCheckpointIsSavedAndReadBackByALaterRun()
 	{
 		Level level = Started();
+		Frames(50);
 		GameObject flag = Find("flag2");
 		Touch(Find("checkpoint2"), level.Player);
 		Assert.Equal(2, level.Manager.GetComponent<CheckPointState>().CheckpointState);
@@ -511,6 +512,12 @@ public class JobTests
 		level.Control.Supercharge = 3;
 		Frames(1);
 		Assert.True(charge.Theparticle.activeInHierarchy);
+		Host.Click(1);
+		Frames(1);
+		Assert.Equal((Color.red, Color.green), (bar.MainHealthBar.color, bar.SecondaryColoBcg.color));
+		Host.Click(1);
+		Frames(1);
+		Assert.Equal((Color.green, Color.red), (bar.MainHealthBar.color, bar.SecondaryColoBcg.color));
 	}
 
 	[Fact]
@@ -552,7 +559,7 @@ public class JobTests
 	public void EffectsFollowExpireShakeAndSpin()
 	{
 		Level level = Fresh();
-		level.Control.PlayerActiveState = 2;
+		level.Control.PlayerActiveState = 1;
 		GameObject basic = new GameObject("Basic", typeof(BasicParticleScript)), death = new GameObject("Death", typeof(particledeath));
 		GameObject jump = new GameObject("Jump", typeof(JumpParticleSystem)), swap = new GameObject("Swap", typeof(ParticleSystem), typeof(particleScript));
 		FastSpawnPoint spawn = Add<FastSpawnPoint>("Spawn");
@@ -564,7 +571,7 @@ public class JobTests
 		Assert.NotEqual(new Vector3(0, 0, -10), level.Camera.transform.position);
 		Assert.Same(level.Player.transform, jump.transform.parent);
 		Assert.Same(level.Player.transform, swap.transform.parent);
-		Assert.Equal(new Color(1f, 0.1f, 0.1f, 1f), swap.GetComponent<ParticleSystem>().startColor);
+		Assert.Equal(new Color(0.8f, 1f, 0.8f, 1f), swap.GetComponent<ParticleSystem>().startColor);
 		Assert.Equal(8, spawn.transform.position.x);
 		Assert.All(spinners, s => Assert.NotEqual(0, s.rotation.z));
 		Frames(49);
