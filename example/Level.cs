@@ -5,9 +5,9 @@ using UnityEngine.UI;
 
 public class Level
 {
-	public const int GroundLayer = 8;
+	const int GroundLayer = 8;
 
-	public GameObject SaveObject, Manager, Player, Camera, Titles, Hud, PauseCanvas, Enemy, End;
+	public GameObject SaveObject, Manager, Player, Camera, Hud, PauseCanvas, Enemy, End;
 	public MyPlayerControl Control;
 
 	public Level()
@@ -45,11 +45,10 @@ public class Level
 		ground.layer = GroundLayer;
 		ground.AddComponent<Collider2D>();
 
-		Titles = Make("Titles");
-		titleSequence titles = Titles.AddComponent<titleSequence>();
-		titles.TitlefirstPart = Make("TitleFirstPart", Titles.transform, 0, 0, 0, false);
-		titles.TitleSecondPart = Make("TitleSecondPart", Titles.transform, 0, 0, 0, false);
-		titles.TitleThirdPart = Make("TitleThirdPart", Titles.transform, 0, 0, 0, false);
+		titleSequence titles = Make("Titles").AddComponent<titleSequence>();
+		titles.TitlefirstPart = Make("TitleFirstPart", titles.transform, 0, 0, 0, false);
+		titles.TitleSecondPart = Make("TitleSecondPart", titles.transform, 0, 0, 0, false);
+		titles.TitleThirdPart = Make("TitleThirdPart", titles.transform, 0, 0, 0, false);
 		titles.ThePlayer = Player;
 		titles.PlayerCam = Camera;
 

@@ -43,8 +43,6 @@ namespace UnityEngine
 		public static Vector3 operator -(Vector3 a) => new Vector3(-a.x, -a.y, -a.z);
 		public static Vector3 operator *(Vector3 a, float f) => new Vector3(a.x * f, a.y * f, a.z * f);
 		public static Vector3 operator *(float f, Vector3 a) => a * f;
-
-		public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
 	}
 
 	public struct Quaternion
@@ -91,8 +89,6 @@ namespace UnityEngine
 		public static Color red => new Color(1, 0, 0, 1);
 		public static Color yellow => new Color(1, 1, 0, 1);
 		public static Color blue => new Color(0, 0, 1, 1);
-
-		public override string ToString() => $"({r:0.00}, {g:0.00}, {b:0.00}, {a:0.00})";
 	}
 
 	public struct Rect
