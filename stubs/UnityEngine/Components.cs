@@ -102,7 +102,7 @@ namespace UnityEngine
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
+		internal Vector3 origin, direction;
 	}
 
 	public struct RaycastHit
