@@ -56,21 +56,29 @@ namespace UnityEngine
 	{
 		const string file = "PlayerPrefs.txt";
 
-		static Dictionary<string, int> Read() => File.Exists(file)
+		/// <summary>The file's contents, read once a run (Host.Reset starts a new run).</summary>
+		internal static Dictionary<string, int> saved;
+
+		static Dictionary<string, int> Saved => saved ??= File.Exists(file)
 			? File.ReadAllLines(file).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
 			: new Dictionary<string, int>();
 
-		public static int GetInt(string key) => Read().TryGetValue(key, out int value) ? value : 0;
+		public static int GetInt(string key) => Saved.TryGetValue(key, out int value) ? value : 0;
 
 		public static void SetInt(string key, int value)
 		{
-			Dictionary<string, int> all = Read();
-			all[key] = value;
-			File.WriteAllLines(file, all.Select(p => p.Key + "=" + p.Value));
+			if (Saved.TryGetValue(key, out int old) && old == value)
+				return;
+			saved[key] = value;
+			File.WriteAllLines(file, saved.Select(p => p.Key + "=" + p.Value));
 		}
 
 		/// <summary>For the host: a fresh save.</summary>
-		public static void DeleteAll() => File.Delete(file);
+		public static void DeleteAll()
+		{
+			saved = null;
+			File.Delete(file);
+		}
 	}
 }
 

@@ -63,6 +63,7 @@ namespace UnityEngine
 			Input.horizontal = 0;
 			SceneManager.active = "";
 			SceneManager.loading = null;
+			PlayerPrefs.saved = null;
 		}
 
 		/// <summary>Runs one frame of the given length in Unity's order.</summary>
