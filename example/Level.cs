@@ -127,6 +127,7 @@ public class Level
 		colors.CheckPintManager = Manager;
 
 		Control.PlayerHealth = 100;
+		Control.PlayerMaxHealth = 100;
 		Control.Myspeed = 5;
 		Control.jumpHeight = 8;
 		Control.extraJump = 2;

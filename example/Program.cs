@@ -1,6 +1,7 @@
 // The start: builds the level and plays it from standard input, one line a frame of 0.02 s.
 // Words: left, right, space, e, esc, click, rightclick, "touch NAME [OTHER]", "leave NAME [OTHER]";
-// a leading count N runs that frame N times, with presses and contacts on the first only.
+// a leading count N runs that frame N times, with presses and contacts on the first only; a line's
+// contacts come in its first frame's physics step, after Start, as in Unity.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -37,15 +38,19 @@ static class Program
 				Host.Click(0);
 			if (words.Contains("rightclick"))
 				Host.Click(1);
+			Action contacts = null;
 			foreach (string contact in new[] { "touch", "leave" })
 			{
 				int at = Array.IndexOf(words, contact);
 				if (at >= 0 && at + 1 < words.Length)
-					Contact(contact == "touch", words[at + 1], at + 2 < words.Length ? words[at + 2] : level.Player.name);
+				{
+					string name = words[at + 1], other = at + 2 < words.Length ? words[at + 2] : level.Player.name;
+					contacts += () => Contact(contact == "touch", name, other);
+				}
 			}
 			for (int i = 0; i < count && !Host.Quitted && SceneManager.GetActiveScene().name == scene; i++, frame++)
 			{
-				Host.RunFrame(0.02f);
+				Host.RunFrame(0.02f, i == 0 ? contacts : null);
 				Host.Release(KeyCode.Space);
 				Host.Release(KeyCode.Escape);
 			}

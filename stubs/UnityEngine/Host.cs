@@ -66,8 +66,9 @@ namespace UnityEngine
 			PlayerPrefs.saved = null;
 		}
 
-		/// <summary>Runs one frame of the given length in Unity's order.</summary>
-		public static void RunFrame(float seconds)
+		/// <summary>Runs one frame of the given length in Unity's order; contacts send the frame's trigger
+		/// messages in the physics step, after Start and FixedUpdate, before Update.</summary>
+		public static void RunFrame(float seconds, System.Action contacts = null)
 		{
 			Time.deltaTime = seconds * Time.timeScale;
 			now += Time.deltaTime;
@@ -83,6 +84,7 @@ namespace UnityEngine
 				script.Call("Start");
 			}
 			Each("FixedUpdate");
+			contacts?.Invoke();
 			Each("Update");
 			foreach (Timer timer in timers.ToList())
 			{
