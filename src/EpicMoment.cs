@@ -25,7 +25,6 @@ public class EpicMoment : MonoBehaviour {
         if (activated ==false)
         {
             Time.timeScale = 1.0f;// back to normal speed
-            slowtimer -= Time.deltaTime;
         }
     }
     void OnTriggerEnter2D(Collider2D col)

@@ -414,10 +414,13 @@ public class JobTests
 		Assert.Null(Find("DeadlyWall"));
 		Assert.False(level.Camera.GetComponent<AudioSource>().isPlaying);
 		Assert.True(end.explosionEpic.activeInHierarchy);
+		Frames(146);
 		Touch(slow, level.Player);
 		Frames(2);
 		Assert.Equal(0.6f, Time.timeScale);
-		Frames(340);
+		Frames(320);
+		Assert.Equal(0.6f, Time.timeScale);
+		Frames(20);
 		Assert.Equal(1, Time.timeScale);
 	}
 
@@ -526,6 +529,7 @@ public class JobTests
 		Level level = Fresh();
 		Frames(98);
 		Assert.False(level.Control.enabled);
+		Assert.Equal(1.6f, level.Hud.GetComponent<HealthBar>().MainHealthBar.rectTransform.localScale.x);
 		Frames(4);
 		Assert.True(level.Control.enabled);
 		Assert.True(level.Camera.GetComponent<AudioSource>().enabled);
