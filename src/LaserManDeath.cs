@@ -16,9 +16,11 @@ public class LaserManDeath : MonoBehaviour {
 
     public GameObject LightOne;
 
+    private int originalhealth;
+
     // Use this for initialization
     void Start () {
-		
+		originalhealth = health;
 	}
 
 // Update is called once per frame
@@ -37,6 +39,8 @@ void Update()
         }
         if (theplayer.GetComponent<MyPlayerControl>().Playerdeath ==true)
         {
+            LightOne.GetComponent<Renderer>().enabled = true;
+            health = originalhealth;
             GetComponent<Collider2D>().enabled = true;
             GetComponent<Renderer>().enabled = true;
             LaserOne.SetActive(true);

@@ -82,7 +82,7 @@ private int MaxState = 5;
             Instantiate(EpicExplosion, thispos.position, thispos.rotation);
 
             StartCoroutine(KillBoss());
-            
+            enabled = false;
         }
     }
 

@@ -24,7 +24,7 @@ public class damageplayerforcefield : MonoBehaviour {
         if (doDamage)
         {
             theplayercontrol.PlayerHealth -= Time.deltaTime * 70f;
-        audioOne.Play();
+        if (!audioOne.isPlaying) audioOne.Play();
         }
     }
     private void OnTriggerEnter2D(Collider2D col)

@@ -21,7 +21,7 @@ public class safefield : MonoBehaviour {
 	void OnTriggerStay2D(Collider2D col) {
 		if(col.tag=="Player"&&col.GetComponent<MyPlayerControl>().PlayerActiveState==conditionSafe){
 			isSafe=true;
-		}else{
+		}else if(col.tag=="Player"){
 			isSafe=false;
 		}
 	}

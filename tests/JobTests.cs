@@ -173,6 +173,7 @@ public class JobTests
 		Assert.Equal(0, level.Player.layer);
 
 		Touch(Find("SafeField4"), level.Player);
+		Touch(Find("SafeField4"), new GameObject("Box", typeof(Collider2D)));
 		Frames(1);
 		Assert.Equal(14, level.Player.layer);
 	}
@@ -260,7 +261,10 @@ public class JobTests
 		laserMan.theplayer = level.Player;
 		laserMan.LaserOne = laserMan.LaserTwo = new GameObject("Laser");
 		laserMan.LightOne = new GameObject("LaserLight", typeof(SpriteRenderer));
+		laserMan.health = 3;
 		Frames(2);
+		laserMan.health = 0;
+		Frames(1);
 		Assert.False(laserMan.LaserOne.activeInHierarchy);
 		level.Enemy.GetComponent<EnnemyState>().health = 0;
 		level.Manager.GetComponent<CheckPointState>().CheckpointState = 1;
@@ -274,7 +278,8 @@ public class JobTests
 		Assert.True(level.Player.transform.position.x > 0);
 		Assert.Equal(6, level.Enemy.GetComponent<EnnemyState>().health);
 		Assert.False(guard.GetComponent<Collider2D>().enabled);
-		Assert.True(laserMan.LaserOne.activeInHierarchy);
+		Assert.True(laserMan.LaserOne.activeInHierarchy && laserMan.LightOne.GetComponent<Renderer>().enabled);
+		Assert.Equal(3, laserMan.health);
 		Assert.Equal(new Vector3(0, 0, 0), wall.transform.position);
 		Assert.True(wall.bluePaint.GetComponent<SpriteRenderer>().enabled);
 		Frames(50);
@@ -493,6 +498,9 @@ public class JobTests
 		state.health = 1;
 		Frames(2);
 		Assert.All(helpers, h => Assert.False(h));
+		Object.Destroy(Find("EpicExplosion(Clone)"));
+		Frames(1);
+		Assert.Null(Find("EpicExplosion(Clone)"));
 		Assert.False(boss.TriggerEnd.activeInHierarchy);
 		Frames(150);
 		Assert.True(boss.TriggerEnd.activeInHierarchy);
