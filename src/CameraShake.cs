@@ -7,7 +7,7 @@ public class CameraShake : MonoBehaviour {
     public float shakeAmount;
     public float decreeaseFactor = 1.0f;
 
-    Vector3 orifinalPos;
+    Vector3 originalPos;
 
 	void Awake()
     {
@@ -16,20 +16,20 @@ public class CameraShake : MonoBehaviour {
 
     void OnEnable()
     {
-        orifinalPos = camTransform.localPosition;
+        originalPos = camTransform.localPosition;
     }
 
 	// Update is called once per frame
 	void Update () {
 		if (shakeDuration > 0.0f)
         {
-            camTransform.localPosition = orifinalPos + Random.insideUnitSphere * shakeAmount;
+            camTransform.localPosition = originalPos + Random.insideUnitSphere * shakeAmount;
             shakeDuration -= Time.deltaTime * decreeaseFactor;
         }
         else
         {
             shakeDuration = 0.0f;
-            camTransform.localPosition = orifinalPos;
+            camTransform.localPosition = originalPos;
         }
 
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class respawnHealth : MonoBehaviour {
 	public GameObject theplayer;
-	MyPlayerControl theplayerCOntrol;
+	MyPlayerControl theplayerControl;
 	public GameObject healthOne;
 	public GameObject healthTwo;
 	public GameObject healthThree;
@@ -10,7 +10,7 @@ public class respawnHealth : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
 	{
-		theplayerCOntrol=theplayer.GetComponent<MyPlayerControl>();
+		theplayerControl=theplayer.GetComponent<MyPlayerControl>();
 		InvokeRepeating("respawnThePaint",1f,1f);
 	}
 	
@@ -21,7 +21,7 @@ public class respawnHealth : MonoBehaviour {
 	}
 
 	void respawnThePaint(){
-		if (theplayerCOntrol.Playerdeath) {
+		if (theplayerControl.Playerdeath) {
 			healthOne.SetActive(true);
 			healthTwo.SetActive(true);
 			healthThree.SetActive(true);
