@@ -8,7 +8,7 @@ public class HealthBar : MonoBehaviour {
     public RawImage MainHealthBar;
     public RawImage HealthBarBCG;
 
-    int playersecondaryHealth;
+    int playerInactiveState;
 
     public float ration;
 
@@ -45,26 +45,26 @@ public class HealthBar : MonoBehaviour {
             HealthBarBCG.GetComponent<RawImage>().color = Color.blue;
         }
 
-        playersecondaryHealth = ThePlayer.GetComponent<MyPlayerControl>().PlayerInactiveState;
+        playerInactiveState = ThePlayer.GetComponent<MyPlayerControl>().PlayerInactiveState;
 
-        if (playersecondaryHealth == 1)
+        if (playerInactiveState == 1)
         {
             SecondaryColoBcg.GetComponent<RawImage>().color = Color.green;
             
         }
 
-        if (playersecondaryHealth == 2)
+        if (playerInactiveState == 2)
         {
             SecondaryColoBcg.GetComponent<RawImage>().color = Color.red;
             
         }
 
-        if (playersecondaryHealth == 3)
+        if (playerInactiveState == 3)
         {
             SecondaryColoBcg.GetComponent<RawImage>().color = Color.yellow;
             
         }
-        if (playersecondaryHealth == 4)
+        if (playerInactiveState == 4)
         {
             SecondaryColoBcg.GetComponent<RawImage>().color = Color.blue;
 

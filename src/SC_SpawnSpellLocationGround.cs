@@ -13,11 +13,11 @@ public class SC_SpawnSpellLocationGround : MonoBehaviour {
 		Vector3 spawnSpot = new Vector3(hit.point.x, spellPrefab.transform.position.y, hit.point.z);
 
 		// Spawn the spell spawner
-		GameObject s = Instantiate(spellPrefab) as GameObject;
-		s.transform.position = spawnSpot;
+		GameObject spell = Instantiate(spellPrefab) as GameObject;
+		spell.transform.position = spawnSpot;
 
 		// Attach spell to this object
-		s.transform.parent = transform;
+		spell.transform.parent = transform;
 	}
 
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class instantiatepaint : MonoBehaviour
 {
-    private int numberMagic;
+    private int randomNumber;
     public GameObject YellowPaint;
     public GameObject RedPaint;
     public GameObject BluePaint;
@@ -28,21 +28,21 @@ public class instantiatepaint : MonoBehaviour
 	}
     void PaintCreation ()
     {
-        numberMagic = (int)Random.Range(minNumber, MaxNumber);
+        randomNumber = (int)Random.Range(minNumber, MaxNumber);
 
-        if (numberMagic == 1)
+        if (randomNumber == 1)
         {
             Instantiate (YellowPaint, YellowPaintTr.position, YellowPaintTr.rotation);
         }
-        if (numberMagic == 2)
+        if (randomNumber == 2)
         {
             Instantiate(RedPaint, RedPaintTr.position, RedPaintTr.rotation);
         }
-        if (numberMagic == 3)
+        if (randomNumber == 3)
         {
             Instantiate(BluePaint, BluePaintTr.position, BluePaintTr.rotation);
         }
-        if (numberMagic == 4)
+        if (randomNumber == 4)
         {
             Instantiate(GreenPaint, GreenPaintTr.position, GreenPaintTr.rotation);
         }
