@@ -420,8 +420,7 @@ public class MyPlayerControl : MonoBehaviour {
 				dashbase.SetActive (false);
 				
 				Myspeed = NormalSpeed ;
-				Vector2 tempospeed = new Vector2 (Input.GetAxis ("Horizontal") * Myspeed, MyrigidBody.velocity.y);
-				MyrigidBody.velocity = tempospeed;
+				MyrigidBody.velocity = new Vector2 (Input.GetAxis ("Horizontal") * Myspeed, MyrigidBody.velocity.y);
 				// Ground is tested only while not dashing; the result drives the next frame's
 				// jumps and flips.
 				isGrounded = Physics2D.OverlapCircle (groundPoint.position, radius, groundmask); 

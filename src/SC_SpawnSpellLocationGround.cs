@@ -13,7 +13,7 @@ public class SC_SpawnSpellLocationGround : MonoBehaviour {
 		Vector3 spawnSpot = new Vector3(hit.point.x, spellPrefab.transform.position.y, hit.point.z);
 
 		// Spawn the spell spawner
-		GameObject spell = Instantiate(spellPrefab) as GameObject;
+		GameObject spell = Instantiate(spellPrefab);
 		spell.transform.position = spawnSpot;
 
 		// Attach spell to this object

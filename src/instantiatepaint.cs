@@ -28,7 +28,7 @@ public class instantiatepaint : MonoBehaviour
 	}
     void PaintCreation ()
     {
-        randomNumber = (int)Random.Range(minNumber, MaxNumber);
+        randomNumber = Random.Range(minNumber, MaxNumber);
 
         if (randomNumber == 1)
         {
