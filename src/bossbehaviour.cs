@@ -90,13 +90,13 @@ private int MaxState = 5;
     {
     
 
-    if (bossState < 5)
+    if (bossState < MaxState)
         {
             bossState += 1;
         }
-    if (bossState == 5)
+    if (bossState == MaxState)
         {
-            bossState = 1;
+            bossState = minState;
         }
     if (bossState == 1)
         {
